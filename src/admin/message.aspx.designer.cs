@@ -1,0 +1,6 @@
+using System.Web.UI.WebControls;
+
+public partial class admin_message
+{
+    protected Repeater WT;
+}

@@ -1,0 +1,7 @@
+<%@ Page Language="C#" CodeBehind="webtopic.aspx.cs" Inherits="admin_webtopic" %>
+<html><body><form runat="server">
+<asp:Repeater ID="WT" runat="server"><ItemTemplate>
+<p><img src='<%# Eval("img") %>' /> <%# Eval("title") %> <%# Eval("webdate") %> <%# Eval("type") %> <%# Eval("content") %> <a href='webtopic_del.aspx?id=<%# Eval("id") %>'>删除</a></p>
+</ItemTemplate></asp:Repeater>
+<webdiyer:AspNetPager ID="AspNetPager1" runat="server" PageSize="10" OnPageChanged="AspNetPager1_PageChanged" />
+</form></body></html>
