@@ -14,6 +14,7 @@ pid $run/nginx.pid;
 events {}
 http {
   access_log off;
+  charset utf-8;
   client_body_temp_path $run;
   server {
     listen 127.0.0.1:$PORT;

@@ -17,6 +17,7 @@ public class Jobs : IClassFixture<Site>
     public void Login_as_admin_reaches_the_admin_shell()
     {
         var client = site.Client();
+        Assert.Equal("utf-8", client.GetAsync("manager.aspx").Result.Content.Headers.ContentType!.CharSet);
         Assert.Contains("<frame src=\"main.aspx\"", Post(client, "manager.aspx", null, null, "login=x", "username=admin", "password=admin"));
         Assert.DoesNotContain("manager.aspx", client.GetStringAsync("admin/main.aspx").Result);
     }
