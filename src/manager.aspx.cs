@@ -19,6 +19,9 @@ public partial class manager : System.Web.UI.Page
             Session["admin"] = username.Text.Trim();
             Response.Redirect("admin/Default.aspx");
         }
-        Response.Write(db.MessageBoxPage("用户名或密码错误！"));
+        else
+        {
+            Response.Write(db.MessageBoxPage("用户名或密码错误！"));
+        }
     }
 }
