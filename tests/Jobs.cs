@@ -38,6 +38,7 @@ public class Jobs : IClassFixture<Site>
         Assert.Contains("停电通知 2026-12-13 周日停电", admin.GetStringAsync("admin/clear.aspx").Result);
         string count = Sql("select count(*) from [clear]");
         Assert.Contains("alert('标题不能为空')", Post(admin, "admin/clear_add.aspx", null, null, "tj=x", "title= ", "tbContent=x"));
+        Post(site.Client(), "admin/clear_add.aspx", null, null, "tj=x", "title=anon");
         Assert.Equal(count, Sql("select count(*) from [clear]"));
     }
 
@@ -45,6 +46,7 @@ public class Jobs : IClassFixture<Site>
     public void Honor_add_previews_the_upload_and_adds_the_honour()
     {
         Assert.Contains("alert('请选择.gif,.png,.jpeg,.jpg,.bmp 格式的图片!')", Post(admin, "admin/honor_add.aspx", null, "a.txt", "preview=x"));
+        Assert.DoesNotContain("Upload/", Post(site.Client(), "admin/honor_add.aspx", null, "a.gif", "preview=x"));
         string form = Post(admin, "admin/honor_add.aspx", null, "a.gif", "preview=x");
         string img = Regex.Match(form, "src=\"\\.\\./(Upload/\\w+a\\.gif)\"").Groups[1].Value;
         Assert.True(File.Exists(Root + "/src/" + img));
@@ -65,6 +67,7 @@ public class Jobs : IClassFixture<Site>
         Assert.Contains($"alert('{alert}')", Post(admin, url, form, null, "tj=x", field + "="));
         form = Post(admin, url, form, "b.gif", "preview=x");
         Assert.Contains("修改成功！", Post(admin, url, form, null, "tj=x", field + "=new"));
+        Post(site.Client(), url, null, null, "tj=x", field + "=anon");
         Assert.Matches("^new\\|\\.\\./Upload/\\w+b\\.gif$", Sql($"select {column}, img from [{table}] where id = {id}"));
     }
 
@@ -73,6 +76,7 @@ public class Jobs : IClassFixture<Site>
     [InlineData("webtopic_add", "webtopic", "title")]
     public void Add_page_adds_a_row_with_its_picture(string page, string list, string field)
     {
+        Assert.DoesNotContain("添加成功", Post(site.Client(), $"admin/{page}.aspx", null, null, "tj=x", $"{field}=anon"));
         string form = Post(admin, $"admin/{page}.aspx", null, "c.gif", "preview=x");
         Assert.Contains($"location.href='{list}.aspx'", Post(admin, $"admin/{page}.aspx", form, null, "tj=x", $"{field}=added"));
         Assert.Matches("Upload/\\w+c\\.gif' /> added", admin.GetStringAsync($"admin/{list}.aspx").Result);
@@ -84,11 +88,13 @@ public class Jobs : IClassFixture<Site>
         for (int i = 0; i < 12; i++) Sql("insert into [slideshow] (img) values ('s.gif')");
         string page1 = admin.GetStringAsync("admin/slideshow.aspx").Result;
         string page2 = Post(admin, "admin/slideshow.aspx", page1, null, "__EVENTTARGET=AspNetPager1", "__EVENTARGUMENT=2");
+        string anonymous = Post(site.Client(), "admin/slideshow.aspx", page1, null, "__EVENTTARGET=AspNetPager1", "__EVENTARGUMENT=2");
         Sql("delete from [slideshow]");
         var ids = (string html) => Regex.Matches(html, "slideshow_del.aspx\\?id=(\\d+)").Select(m => m.Groups[1].Value).ToList();
         Assert.Equal(10, ids(page1).Count);
         Assert.Equal(2, ids(page2).Count);
         Assert.Empty(ids(page1).Intersect(ids(page2)));
+        Assert.Empty(ids(anonymous));
     }
 
     [Theory]

@@ -15,6 +15,7 @@ public partial class admin_clear_add : System.Web.UI.Page
         if (Session["admin"] == null)
         {
             Response.Write(db.MessageBox("请登录!", "../manager.aspx"));
+            Response.End();
         }
     }
 

@@ -18,6 +18,7 @@ public partial class admin_hotwebsite : System.Web.UI.Page
         if (Session["admin"] == null)
         {
             Response.Write(db.MessageBox("请你登录！", "../manager.aspx"));
+            Response.End();
             return;
         }
         else

@@ -14,6 +14,7 @@ public partial class admin_hotwebsite_add : System.Web.UI.Page
         if (Session["admin"] == null)
         {
             Response.Write(db.MessageBox("请你登录！", "../manager.aspx"));
+            Response.End();
         }
     }
     protected void tj_Click(object sender, EventArgs e)

@@ -13,6 +13,11 @@ public partial class admin_hotwebsite_update : System.Web.UI.Page
     DB db = new DB();
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["admin"] == null)
+        {
+            Response.Write(db.MessageBox("请你登录！", "../manager.aspx"));
+            Response.End();
+        }
         if (!IsPostBack)
         {
             int id = Convert.ToInt32(Request.QueryString["id"]);
